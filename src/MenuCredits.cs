@@ -1,0 +1,175 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class MenuCredits : MonoBehaviour
+{
+    #region attributes
+
+    public GameObject creditsPanel;
+    public RectTransform background_01;
+    public RectTransform background_02;
+    public RectTransform background_03;
+    public RectTransform background_04;
+
+    public Text txt01;
+    public Text txt02;
+    public Text txt03;
+    public Text txt04;
+
+    private int widthResolutionGame;
+    private int heightResolutionGame;
+
+    private AudioSource audioSrc;
+    public AudioClip clip;
+    private bool panelCreditsHidden;
+
+    #endregion
+
+    #region methods
+
+    /// <summary>
+    /// Resolution must be read before sizing. The panel is sized while active and only hidden
+    /// afterwards.
+    /// </summary>
+    private void Start()
+    {
+        widthResolutionGame = Screen.currentResolution.width;
+        heightResolutionGame = Screen.currentResolution.height;
+
+        audioSrc = GetComponent<AudioSource>();
+        SetSizeImgCredits();
+        creditsPanel.SetActive(false);
+        panelCreditsHidden = true;
+    }
+
+    private void Update()
+    {
+
+    }
+
+    private void SetSizeImgCredits()
+    {
+        float margin = 0f;
+        float border = 0f;
+        float rectHeight = 0f;
+        float labelsX, centerLabelsTopY;
+        float availableHeightTop = 0f;
+        float availableHeightDown = 0f;
+        // heightResolutionGame is an int, so this halves with integer division.
+        float rectThirdPartY = heightResolutionGame / 2;
+
+        // Tiers run down by width: 1920+, 1600-1919, 1300-1599 and 1280-1299.
+        if (widthResolutionGame >= 1920)
+        {
+            margin = 40f;
+            border = 40f;
+            rectHeight = 120f;
+            txt01.fontSize = 40;
+            txt02.fontSize = 34;
+            txt03.fontSize = 34;
+            txt04.fontSize = 34;
+
+            availableHeightTop = heightResolutionGame / 2 + 100;
+            availableHeightDown = heightResolutionGame / 2 - 90;
+
+            // Text
+            txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(400f, 100f, 0f);
+            txt02.GetComponent<RectTransform>().sizeDelta = new Vector3(500f, 400f, 0f);
+            txt03.GetComponent<RectTransform>().sizeDelta = new Vector3(700f, 300f, 0f);
+            txt04.GetComponent<RectTransform>().sizeDelta = new Vector3(500f, 400f, 0f);
+        }
+        else if (widthResolutionGame >= 1600 && widthResolutionGame < 1920)
+        {
+            margin = 30f;
+            border = 30f;
+            rectHeight = 100f;
+            txt01.fontSize = 34;
+            txt02.fontSize = 30;
+            txt03.fontSize = 30;
+            txt04.fontSize = 30;
+
+            availableHeightTop = heightResolutionGame / 2 + 90;
+            availableHeightDown = heightResolutionGame / 2 - 80;
+
+            // Text
+            txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(360f, 90f, 0f);
+            txt02.GetComponent<RectTransform>().sizeDelta = new Vector3(450f, 350f, 0f);
+            txt03.GetComponent<RectTransform>().sizeDelta = new Vector3(650f, 250f, 0f);
+            txt04.GetComponent<RectTransform>().sizeDelta = new Vector3(450f, 350f, 0f);
+        }
+        else if (widthResolutionGame >= 1300 && widthResolutionGame < 1600)
+        {
+            margin = 20f;
+            border = 20f;
+            rectHeight = 90f;
+            txt01.fontSize = 30;
+            txt02.fontSize = 21;
+            txt03.fontSize = 21;
+            txt04.fontSize = 21;
+
+            availableHeightTop = heightResolutionGame / 2 + 60;
+            availableHeightDown = heightResolutionGame / 2 - 50;
+
+            // Text
+            txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(250f, 60f, 0f);
+            txt02.GetComponent<RectTransform>().sizeDelta = new Vector3(320f, 300f, 0f);
+            txt03.GetComponent<RectTransform>().sizeDelta = new Vector3(600f, 200f, 0f);
+            txt04.GetComponent<RectTransform>().sizeDelta = new Vector3(320f, 300f, 0f);
+        }
+        else if (widthResolutionGame >= 1280 && widthResolutionGame < 1300)
+        {
+            margin = 20f;
+            border = 20f;
+            rectHeight = 80f;
+            txt01.fontSize = 26;
+            txt02.fontSize = 20;
+            txt03.fontSize = 20;
+            txt04.fontSize = 20;
+
+            availableHeightTop = heightResolutionGame / 2 + 60;
+            availableHeightDown = heightResolutionGame / 2 - 50;
+
+            // Text
+            txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(250f, 60f, 0f);
+            txt02.GetComponent<RectTransform>().sizeDelta = new Vector3(300f, 300f, 0f);
+            txt03.GetComponent<RectTransform>().sizeDelta = new Vector3(500f, 200f, 0f);
+            txt04.GetComponent<RectTransform>().sizeDelta = new Vector3(300f, 300f, 0f);
+        }
+
+        // Backgrounds
+        labelsX = 10 * (rectHeight + border) + border;
+        centerLabelsTopY = 3 * (rectHeight + margin) + margin; 
+
+        background_01.sizeDelta = new Vector3(labelsX - (2 * border), centerLabelsTopY - (2 * margin), 0f);
+        background_02.sizeDelta = new Vector3(background_01.sizeDelta.x - 20, background_01.sizeDelta.y - 20, 0f);
+        background_03.sizeDelta = new Vector3(background_02.sizeDelta.x - 80, background_02.sizeDelta.y - 80, 0f);
+        background_04.sizeDelta = new Vector3(background_03.sizeDelta.x - 20, background_03.sizeDelta.y - 20, 0f);
+        txt01.GetComponent<RectTransform>().position = new Vector3(widthResolutionGame / 2, availableHeightTop, 0f);
+        // txt02 is placed just inside the left edge of background_04, offset by half of txt02's
+        // preferred width plus one border.
+        txt02.GetComponent<RectTransform>().position = new Vector3((widthResolutionGame / 2) - (background_04.sizeDelta.x / 2) + (txt02.preferredWidth / 2 + border), rectThirdPartY, 0f);
+        txt03.GetComponent<RectTransform>().position = new Vector3(widthResolutionGame / 2, availableHeightDown, 0f);
+        // Mirrors txt02 on the right edge, also using txt02's preferred width for the offset.
+        txt04.GetComponent<RectTransform>().position = new Vector3((widthResolutionGame / 2) + (background_04.sizeDelta.x / 2) - (txt02.preferredWidth / 2 + border), rectThirdPartY, 0f);
+    }
+
+    /// <summary>
+    /// panelCreditsHidden tracks the panel state, so each call flips it and plays the click.
+    /// </summary>
+    public void ShowHideImgCredits()
+    {
+        audioSrc.PlayOneShot(clip);
+        if (panelCreditsHidden)
+        {
+            creditsPanel.SetActive(true);
+            panelCreditsHidden = false;
+        }
+        else
+        {
+            creditsPanel.SetActive(false);
+            panelCreditsHidden = true;
+        }
+
+    }
+    #endregion
+}
