@@ -46,12 +46,19 @@ class Play
         return output;
     }
 
+    /// <summary>The lines of each `show`, in order.</summary>
+    public static string[][] Shows(string output)
+    {
+        string[] lines = output.Split('\n');
+        return Enumerable.Range(0, lines.Length).Where(i => lines[i].StartsWith("scene "))
+                         .Select(start => lines.Skip(start).TakeWhile((line, i) => i == 0 || Regex.IsMatch(line, @"^\S+ \(-?[\d.]+,-?[\d.]+\) ")).ToArray())
+                         .ToArray();
+    }
+
     /// <summary>The lines of the last `show`.</summary>
     public static string[] Shown(string output)
     {
-        string[] lines = output.Split('\n');
-        int last = System.Array.FindLastIndex(lines, line => line.StartsWith("scene "));
-        return lines.Skip(last).TakeWhile((line, i) => i == 0 || Regex.IsMatch(line, @"^\S+ \(-?[\d.]+,-?[\d.]+\) ")).ToArray();
+        return Shows(output).Last();
     }
 
     /// <summary>The line that `show` printed for the object, or null when it wasn't drawn.</summary>
