@@ -124,7 +124,7 @@ public class BoardTests
     public void HomeGoesBackToTheMenu()
     {
         string output = new Play().Run(Level1 + "click btnBack; show");
-        Assert.Contains("audio: btnBack plays btnClick", output);
+        Assert.Contains("ad: interstitial YOUR_INTERSTITIAL_AD_UNIT_ID is destroyed\naudio: btnBack plays btnClick", output);
         Assert.Equal("scene MainMenu", Play.Shown(output)[0]);
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for the ad SDK's GoogleMobileAds.Api: the members that src/ calls, and no network. An ad
-// loads at once; showing a loaded ad prints a line, then the player opens and closes it.
+// loads at once; showing a loaded ad prints a line, then the player opens and closes it;
+// destroying it prints a line too.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -29,11 +30,13 @@ namespace GoogleMobileAds.Api
         readonly string adUnitId;
         bool loaded;
 
+#pragma warning disable CS0067 // raised only on a failed load or a click through, which a stand-in never has
         public event EventHandler<EventArgs> OnAdLoaded;
         public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
         public event EventHandler<EventArgs> OnAdOpening;
         public event EventHandler<EventArgs> OnAdClosed;
         public event EventHandler<EventArgs> OnAdLeavingApplication;
+#pragma warning restore CS0067
 
         public InterstitialAd(string adUnitId)
         {
@@ -63,6 +66,7 @@ namespace GoogleMobileAds.Api
         public void Destroy()
         {
             loaded = false;
+            Console.WriteLine("ad: interstitial " + adUnitId + " is destroyed");
         }
     }
 }

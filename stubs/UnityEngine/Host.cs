@@ -51,12 +51,6 @@ namespace UnityEngine
         internal static string PendingScene;
         internal static AsyncOperation Loading;
 
-        /// <summary>The current scene's root objects, in hierarchy order.</summary>
-        public static IReadOnlyList<GameObject> Roots
-        {
-            get { return roots; }
-        }
-
         public static void Start(int width, int height)
         {
             Width = width;
@@ -222,7 +216,7 @@ namespace UnityEngine
         }
 
         /// <summary>The object and all below it, parents before children.</summary>
-        public static IEnumerable<GameObject> Walk(GameObject top)
+        internal static IEnumerable<GameObject> Walk(GameObject top)
         {
             yield return top;
             foreach (Transform child in top.transform.children.ToList())

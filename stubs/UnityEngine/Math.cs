@@ -24,11 +24,6 @@ namespace UnityEngine
         {
             return new Vector3(v.x, v.y, 0f);
         }
-
-        public override string ToString()
-        {
-            return "(" + x + "," + y + ")";
-        }
     }
 
     public struct Vector3

@@ -17,11 +17,6 @@ namespace UnityEngine
         {
             return Host.Clone(original);
         }
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 
     public sealed class GameObject : Object

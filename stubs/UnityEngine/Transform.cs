@@ -1,6 +1,5 @@
 // Stand-in for Unity's Transform and RectTransform: positions in screen pixels, x right and y up,
-// each the parent's position plus localPosition; sizeDelta is the rect's size. childCount and
-// GetChild are there for the example's `show`. Not Unity's code.
+// each the parent's position plus localPosition; sizeDelta is the rect's size. Not Unity's code.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -17,16 +16,6 @@ namespace UnityEngine
         {
             get { return parent == null ? localPosition : parent.position + localPosition; }
             set { localPosition = parent == null ? value : value - parent.position; }
-        }
-
-        public int childCount
-        {
-            get { return children.Count; }
-        }
-
-        public Transform GetChild(int index)
-        {
-            return children[index];
         }
 
         /// <summary>Moves the object under the new parent, or to the scene's root, keeping its position.</summary>
