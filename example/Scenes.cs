@@ -87,6 +87,33 @@ static class Scenes
         return Make("Canvas", null, W / 2, H / 2, W, H);
     }
 
+    /// <summary>The full-screen background, the side panels of that width, and the board between them.</summary>
+    static (GameObject, GameObject, GameObject, GameObject) Table(GameObject canvas, int side)
+    {
+        GameObject background = Centred("background", canvas, W, H);
+        Paint(background, 0, 0, 0);
+        GameObject bgLeft = Make("bgLeft", canvas, side / 2, H / 2, side, H);
+        Paint(bgLeft, 190, 142, 78);
+        GameObject bgRight = Make("bgRight", canvas, W - side / 2, H / 2, side, H);
+        Paint(bgRight, 190, 142, 78);
+        GameObject board = Centred("board", canvas, 0, 0);
+        Paint(board, 0, 0, 0);
+        return (background, bgLeft, bgRight, board);
+    }
+
+    /// <summary>A panel's four frames, background_01 outermost to background_04, which the scripts size.</summary>
+    static RectTransform[] Frames(GameObject panel)
+    {
+        var frames = new RectTransform[4];
+        byte[] shades = { 0, 190, 0, 71 };
+        for (int i = 0; i < 4; i++)
+        {
+            frames[i] = Centred("background_0" + (i + 1), panel, 0, 0).transform;
+            Paint(frames[i].gameObject, shades[i], shades[i], shades[i]);
+        }
+        return frames;
+    }
+
     static GameObject Slot(int size)
     {
         GameObject slot = Make("Slot", null, 0, 0, size, size);
@@ -132,13 +159,7 @@ static class Scenes
         GameObject btnCredits = Press(Centred("btnCredits", canvas, 0, 0));
 
         GameObject creditsPanel = Centred("creditsPanel", canvas, 0, 0);
-        var credits = new RectTransform[4];
-        byte[] shades = { 0, 190, 0, 71 };
-        for (int i = 0; i < 4; i++)
-        {
-            credits[i] = Centred("background_0" + (i + 1), creditsPanel, 0, 0).transform;
-            Paint(credits[i].gameObject, shades[i], shades[i], shades[i]);
-        }
+        RectTransform[] credits = Frames(creditsPanel);
         Text txt01 = Write(Centred("txt01", creditsPanel, 0, 0), "Credits", 40);
         Text txt02 = Write(Centred("txt02", creditsPanel, 0, 0), "Design and code", 34);
         Text txt03 = Write(Centred("txt03", creditsPanel, 0, 0), "Thanks for playing", 34);
@@ -243,14 +264,7 @@ static class Scenes
         int side = big ? 300 : 200;
         int size = big ? 200 : 128;
         GameObject canvas = Canvas();
-        GameObject background = Centred("background", canvas, W, H);
-        Paint(background, 0, 0, 0);
-        GameObject bgLeft = Make("bgLeft", canvas, side / 2, H / 2, side, H);
-        Paint(bgLeft, 190, 142, 78);
-        GameObject bgRight = Make("bgRight", canvas, W - side / 2, H / 2, side, H);
-        Paint(bgRight, 190, 142, 78);
-        GameObject board = Centred("board", canvas, 0, 0);
-        Paint(board, 0, 0, 0);
+        (GameObject background, GameObject bgLeft, GameObject bgRight, GameObject board) = Table(canvas, side);
         Text txtLevel = Write(Centred("txtLevel", canvas, 0, 0), string.Empty, 60);
         Text txtAdvise = Write(Centred("txtAdvise", canvas, 0, 0), string.Empty, 40);
         Text txtComment = Write(Make("txtComment", canvas, W / 2, H - 25, 860, 50), string.Empty, 30);
@@ -334,24 +348,11 @@ static class Scenes
         int side = big ? 300 : 200;
         int size = big ? 200 : 128;
         GameObject canvas = Canvas();
-        GameObject background = Centred("background", canvas, W, H);
-        Paint(background, 0, 0, 0);
-        GameObject bgLeft = Make("bgLeft", canvas, side / 2, H / 2, side, H);
-        Paint(bgLeft, 190, 142, 78);
-        GameObject bgRight = Make("bgRight", canvas, W - side / 2, H / 2, side, H);
-        Paint(bgRight, 190, 142, 78);
-        GameObject board = Centred("board", canvas, 0, 0);
-        Paint(board, 0, 0, 0);
+        (GameObject background, GameObject bgLeft, GameObject bgRight, GameObject board) = Table(canvas, side);
         Text txtInfo = Write(Centred("txtInfo", canvas, 0, 0), string.Empty, 36);
         Text txtTest = Write(Centred("txtTest", canvas, 0, 0), string.Empty, 36);
         GameObject msgPanel = Centred("msgPanel", canvas, 0, 0);
-        var frames = new RectTransform[4];
-        byte[] shades = { 0, 190, 0, 71 };
-        for (int i = 0; i < 4; i++)
-        {
-            frames[i] = Centred("background_0" + (i + 1), msgPanel, 0, 0).transform;
-            Paint(frames[i].gameObject, shades[i], shades[i], shades[i]);
-        }
+        RectTransform[] frames = Frames(msgPanel);
         Text txtComment_01 = Write(Centred("txtComment_01", canvas, 0, 0), string.Empty, 36);
         Text txtComment_02 = Write(Centred("txtComment_02", canvas, 0, 0), string.Empty, 36);
         GameObject continueBtn = Press(Centred("continueBtn", canvas, 0, 0));
