@@ -21,7 +21,6 @@ namespace UnityEngine
 
         class Routine
         {
-            public MonoBehaviour owner;
             public IEnumerator body;
             public int frame;
             public double resumeAt;
@@ -55,10 +54,6 @@ namespace UnityEngine
         {
             Width = width;
             Height = height;
-            Time.timeScale = 1f;
-            ScaledTime = RealTime = 0;
-            QuitRequested = false;
-            Clear();
         }
 
         public static void AddScene(string sceneName, Action build)
@@ -178,9 +173,9 @@ namespace UnityEngine
             }
         }
 
-        internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body)
+        internal static void StartCoroutine(IEnumerator body)
         {
-            Advance(new Routine { owner = owner, body = body });
+            Advance(new Routine { body = body });
         }
 
         static void Advance(Routine routine)

@@ -115,7 +115,7 @@ namespace UnityEngine
     {
         public void StartCoroutine(IEnumerator routine)
         {
-            Host.StartCoroutine(this, routine);
+            Host.StartCoroutine(routine);
         }
 
         /// <summary>Calls the method of that name after the given seconds of scaled time.</summary>
