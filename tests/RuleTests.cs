@@ -32,6 +32,18 @@ public class RuleTests
     }
 
     [Theory]
+    [InlineData(11, "click Color_05", "SPA_Blue2")]                    // blue's help changes after phase 1
+    [InlineData(7, "click Color_07", "SPA_Yellow1")]
+    [InlineData(21, "click Color_02", "SPA_Purple2")]                  // purple's and orange's in phase 3
+    [InlineData(21, "click Color_03", "SPA_Orange2")]
+    [InlineData(1, "click btnLanguage; click btnHelp; click btnHelp; click Color_01", "ENG_White")]
+    public void HelpShowsTheColoursRuleForThePhaseAndLanguage(int level, string clicks, string help)
+    {
+        string output = new Play(unlocked: 30).Run("click " + level + "; wait 6; click btnHelp; " + clicks + "; show");
+        Assert.Contains("toolTip (960,540) 860x860 image 255,255,255 " + help, Play.Shown(output));
+    }
+
+    [Theory]
     [InlineData(10, "drag Color_00 Slot_15; drag Color_05 Slot_5; drag Color_02 Slot_0; drag Color_04 Slot_10; "
                     + "drag Color_06 Slot_2; drag Color_03 Slot_0; drag Color_07 Slot_10",
                 "¡Robot!. Debería poner un Captcha", "Vale cerebrito. Cambio de Reglas", 11, "phase2Music")]
