@@ -10,10 +10,9 @@ public class BoardTests
     public void BoardOpensHiddenForFiveSecondsThenShowsTheLevel()
     {
         string output = new Play().Run("click 1; wait 0.5; show; wait 4.3; show; wait 1; show");
-        string[] parts = output.Split("scene ColorBattle");
-        foreach (string loading in new[] { parts[1], parts[2] })
+        string[][] shows = Play.Shows(output);
+        foreach (string[] shown in new[] { shows[0], shows[1] })
         {
-            string[] shown = Play.Shown("scene ColorBattle" + loading);
             Assert.Contains("txtLevel (960,975) 500x100 text \"Concéntrate\"", shown);
             Assert.Contains("txtAdvise (960,30) 860x50 text \"Poniendo trampas. Por favor, espere\"", shown);
             Assert.Null(Play.Line(shown, "Color_00"));
@@ -38,7 +37,7 @@ public class BoardTests
     public void MoveActsOnABlankSlotAndNowhereElse()
     {
         string output = new Play().Run(Level1 + "drag Color_04 Slot_4; show; drag Color_05 Slot_1; drag Color_06 bgRight; show");
-        string[] moved = Play.Shown(output.Substring(0, output.LastIndexOf("scene ")));
+        string[] moved = Play.Shows(output)[0];
         Assert.Equal(".B.B.....B.B....", Play.Board(moved));
         Assert.Null(Play.Line(moved, "Color_04"));
         Assert.Contains("btnRestart (1505,110) 200x200 image 255,255,255 Restart200", moved);
@@ -54,7 +53,7 @@ public class BoardTests
     {
         var play = new Play();
         string output = play.Run(Level1 + Clear1 + "show; click nextLevelButton; wait 0.1; show");
-        string[] cleared = Play.Shown(output.Substring(0, output.LastIndexOf("scene ")));
+        string[] cleared = Play.Shows(output)[0];
         Assert.Contains("txtEnd (960,700) 860x50 text \"Nivel 1 Completado\"", cleared);
         Assert.Contains("nextLevelButton (960,490) 200x200 image 255,255,255 BtnNext200", cleared);
         Assert.Contains("audio: gameManager plays levelClearClip", output);
@@ -71,7 +70,7 @@ public class BoardTests
     {
         string twice = Level1 + "drag Color_04 Slot_4; click btnRestart; drag Color_04 Slot_4; click btnRestart; ";
         string output = new Play().Run(twice + "show; drag Color_04 Slot_4; click btnRestart; show");
-        string[] restarted = Play.Shown(output.Substring(0, output.LastIndexOf("scene ")));
+        string[] restarted = Play.Shows(output)[0];
         Assert.Equal("RB.B.R..RB.B....", Play.Board(restarted));
         Assert.Contains("Color_04 (150,430) 200x200 image 206,57,57 -", restarted);
         Assert.Null(Play.Line(restarted, "btnRestart"));
@@ -88,15 +87,15 @@ public class BoardTests
     {
         string output = new Play().Run(Level1 + "drag Color_04 Slot_4; click btnHelp; show; click Color_04; show; "
                                        + "click Color_05; drag Color_06 Slot_6; show; click btnHelp; show");
-        string[] parts = output.Split("scene ColorBattle");
-        string[] opened = Play.Shown("scene ColorBattle" + parts[1]);
+        string[][] shows = Play.Shows(output);
+        string[] opened = shows[0];
         Assert.Contains("toolTip (960,540) 860x860 image 255,255,255 SPA_BPanelHelp", opened);
         Assert.Contains("txtLevel (960,975) 500x100 text \"Panel de Ayuda\"", opened);
         Assert.Contains("txtAdvise (960,30) 860x50 text \"¡No te desanimes!\"", opened);
         Assert.Contains("Color_04 (150,430) 200x200 image 255,255,255 4Red", opened);
         Assert.Null(Play.Line(opened, "btnBack"));
-        Assert.Contains("toolTip (960,540) 860x860 image 255,255,255 SPA_Red", Play.Shown("scene ColorBattle" + parts[2]));
-        string[] blue = Play.Shown("scene ColorBattle" + parts[3]);
+        Assert.Contains("toolTip (960,540) 860x860 image 255,255,255 SPA_Red", shows[1]);
+        string[] blue = shows[2];
         Assert.Contains("toolTip (960,540) 860x860 image 255,255,255 SPA_Blue1", blue);
         Assert.Equal(".B.B.....B.B....", Play.Board(blue));
         string[] closed = Play.Shown(output);
@@ -111,7 +110,7 @@ public class BoardTests
     public void LanguageSwitchesTheLevelTexts()
     {
         string output = new Play().Run(Level1 + "click btnLanguage; show; click btnLanguage; show");
-        string[] english = Play.Shown(output.Substring(0, output.LastIndexOf("scene ")));
+        string[] english = Play.Shows(output)[0];
         Assert.Contains("txtLevel (960,975) 500x100 text \"Level 1\"", english);
         Assert.Contains("txtAdvise (960,30) 860x50 text \"Ok brave. Let's start with an easy one\"", english);
         Assert.Contains("btnLanguage (1505,970) 200x200 image 255,255,255 Spa200", english);

@@ -79,7 +79,7 @@ public class MenuTests
     {
         var play = new Play();
         string output = play.Run("click btnAudio; show; click btnAudio; show");
-        string[] off = Play.Shown(output.Substring(0, output.LastIndexOf("scene ")));
+        string[] off = Play.Shows(output)[0];
         Assert.Contains("audio: music stops", output);
         Assert.Contains("btnAudio (1460,880) 200x200 image 255,255,255 VolumeOff200", off);
         Assert.Contains("btnAudio (1460,880) 200x200 image 255,255,255 Volume200", Play.Shown(output));
@@ -109,7 +109,7 @@ public class MenuTests
     public void CreditsShowAndHide()
     {
         string output = new Play().Run("click btnCredits; show; click btnCredits; show");
-        string[] opened = Play.Shown(output.Substring(0, output.LastIndexOf("scene ")));
+        string[] opened = Play.Shows(output)[0];
         Assert.Contains("background_01 (960,540) 1560x440 image 0,0,0 -", opened);
         Assert.Contains("background_04 (960,540) 1440x320 image 71,71,71 -", opened);
         Assert.Contains("txt01 (960,640) 400x100 text \"Credits\"", opened);

@@ -54,7 +54,7 @@ public class RuleTests
     {
         var play = new Play(unlocked: level);
         string output = play.Run("click " + level + "; wait 6; " + moves + "; wait 0.2; show; click nextPhaseButton; wait 0.1; show");
-        string[] cleared = Play.Shown(output.Substring(0, output.LastIndexOf("scene ")));
+        string[] cleared = Play.Shows(output)[0];
         Assert.Contains("txtAdvise (960,30) 860x50 text \"" + advise + "\"", cleared);
         Assert.Contains("txtEnd (960,700) 860x50 text \"" + end + "\"", cleared);
         Assert.Contains("nextPhaseButton (960,490) 200x200 image 255,255,255 BtnNext200", cleared);
