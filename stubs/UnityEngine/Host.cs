@@ -94,13 +94,12 @@ namespace UnityEngine
             foreach (MonoBehaviour behaviour in behaviours.ToList())
                 if (started.Contains(behaviour) && Runs(behaviour)) Send(behaviour, "Update");
             foreach (Routine routine in routines.ToList())
-                if (routine.frame < frame && ScaledTime >= routine.resumeAt - Epsilon && routines.Contains(routine))
+                if (routine.frame < frame && ScaledTime >= routine.resumeAt - Epsilon)
                     Advance(routine);
             foreach (Call call in calls.Where(each => ScaledTime >= each.due - Epsilon).ToList())
             {
                 calls.Remove(call);
-                MethodInfo method = call.owner.GetType().GetMethod(call.method, Members, null, Type.EmptyTypes, null);
-                Guard(() => method.Invoke(call.owner, null));
+                Send(call.owner, call.method);
             }
             SwitchScene();
         }
@@ -153,7 +152,7 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Calls the message method of that name, private or public, if the script has one.</summary>
+        /// <summary>Calls the method of that name with no arguments, private or public, if the script has one.</summary>
         static void Send(MonoBehaviour behaviour, string message)
         {
             MethodInfo method = behaviour.GetType().GetMethod(message, Members, null, Type.EmptyTypes, null);
