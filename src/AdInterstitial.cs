@@ -73,9 +73,11 @@ public class AdInterstitial : MonoBehaviour
 
     public void HandleInterstitialClosed(object sender, System.EventArgs args)
     {
-        // This reloads the same ad object with a fresh request, keeping the handlers attached in
-        // LoadInterstitialAd, so the next round has an ad ready.
-        myInterstitialAd.LoadAd(new AdRequest.Builder().Build());
+        // An interstitial object is used once: the closed one is destroyed and a new one is made
+        // and loaded, so the next round has an ad ready.
+        DestroyMyAd();
+        this.myInterstitialAd = new InterstitialAd(interstitialAdID);
+        this.LoadInterstitialAd();
         print("HandleInterstitialClosed event received");
     }
 
@@ -85,6 +87,12 @@ public class AdInterstitial : MonoBehaviour
     }
 
     #endregion
+    // The click signal is static and outlives the scene, so this component leaves it when destroyed.
+    private void OnDestroy()
+    {
+        EventManager.OnClicked -= DestroyMyAd;
+    }
+
     private void DestroyMyAd()
     {
         if (myInterstitialAd != null)

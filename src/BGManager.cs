@@ -497,8 +497,8 @@ public class BGManager : MonoBehaviour
 		btnSprites = new Sprite[ 6 ];
 		imgHelpSprites = new Sprite[ 2 ];
 
-		// Sprite size is chosen by width here, separately from prefabSize.
-		if (widthResolutionScreen > 1600)
+		// Sprite size follows the same width as prefabSize in SetSizes: 200 px above 1700.
+		if (widthResolutionScreen > 1700)
 		{
 			btnSprites[ 0 ] = (Sprite) Resources.Load ("Images/Buttons/200/Restart200", typeof (Sprite));
 			btnSprites[ 1 ] = (Sprite) Resources.Load ("Images/Buttons/200/Home200", typeof (Sprite));
@@ -838,7 +838,7 @@ public class BGManager : MonoBehaviour
 
 			case 21:
 					if (english)
-						txtAdvise.text = "Pink's and Orange's rule has changed";
+						txtAdvise.text = "Purple's and Orange's rule has changed";
 					else
 						txtAdvise.text = "El Púrpura y el Naranja han cambiado";
 					break;

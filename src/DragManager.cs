@@ -7,6 +7,7 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 	public static GameObject itemBeingDragged;
 	private Vector3 startPosition;
     private AudioSource audioSrc;
+    private GameObject highlightedSlot;
 
 	public static int position = -1;
     public AudioClip clip;
@@ -44,6 +45,11 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 			GameObject tg = GameObject.Find(nameOfCollidingGO);
             float distanceToCollidingGoB = Vector3.Distance(tg.transform.position, this.transform.position);
             
+            // A slot highlighted earlier in this drag goes back to grey once the piece is over another object.
+            if(highlightedSlot != null && highlightedSlot != tg && highlightedSlot.GetComponent<Image>().color.Equals(bWhite))
+            {
+                highlightedSlot.GetComponent<Image>().color = bGray;
+            }
             //Si está muy cercano al objeto con el que tiene mayor índice de colisión (por eso de renderizado entre padres e
             //hijos), se cambia del color gris original de los prefabs al color seleccionado.
 			if(distanceToCollidingGoB < 50)
@@ -52,6 +58,7 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 				{
                     this.audioSrc.PlayOneShot(this.clip);
 					tg.GetComponent<Image>().color = bWhite;
+                    highlightedSlot = tg;
 				}
 			}
             //Si se aleja más de lo debido, regresa al color original
@@ -113,6 +120,10 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 			{
 				this.transform.position = startPosition;
 			}
+		}
+		else
+		{
+			this.transform.position = startPosition;
 		}
 	}
 	

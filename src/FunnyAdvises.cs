@@ -39,7 +39,7 @@ public static class FunnyAdvises
       /// <summary>
       /// Like level 11, this announces a rule change, here at level 21, and must match spaTxt_21.
       /// </summary>
-      public const string engTxt_21 = "Pink's and Orange's rule has changed";
+      public const string engTxt_21 = "Purple's and Orange's rule has changed";
       public const string engTxt_22 = "You should have your eyes like an owl";
       public const string engTxt_23 = "How long have you been locked in here?";
       public const string engTxt_24 = "I have never known somebody like you";

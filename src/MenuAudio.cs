@@ -42,7 +42,6 @@ public class MenuAudio : MonoBehaviour
         musicOn = !musicOn;
         GameManager.musicOn = !GameManager.musicOn;
         MainMenu.musicOn = !MainMenu.musicOn;
-        // Below 1024 px wide, only the flags flip, while the sprite and playback stay as they are.
         if (screenWidth > 1600f)
         {
             if (musicOn)
@@ -57,7 +56,7 @@ public class MenuAudio : MonoBehaviour
                 mainAudio.Stop();
             }
         }
-        else if (screenWidth >= 1024f && screenWidth <= 1600f)
+        else
         {
             if (musicOn)
             {

@@ -58,7 +58,7 @@ public class MenuCredits : MonoBehaviour
         // heightResolutionGame is an int, so this halves with integer division.
         float rectThirdPartY = heightResolutionGame / 2;
 
-        // Tiers run down by width: 1920+, 1600-1919, 1300-1599 and 1280-1299.
+        // Tiers run down by width: 1920+, 1600-1919, 1300-1599 and below 1300.
         if (widthResolutionGame >= 1920)
         {
             margin = 40f;
@@ -116,7 +116,7 @@ public class MenuCredits : MonoBehaviour
             txt03.GetComponent<RectTransform>().sizeDelta = new Vector3(600f, 200f, 0f);
             txt04.GetComponent<RectTransform>().sizeDelta = new Vector3(320f, 300f, 0f);
         }
-        else if (widthResolutionGame >= 1280 && widthResolutionGame < 1300)
+        else if (widthResolutionGame < 1300)
         {
             margin = 20f;
             border = 20f;

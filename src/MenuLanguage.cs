@@ -66,7 +66,7 @@ public class MenuLanguage : MonoBehaviour {
                 txtAdvise.text = "Completa el Tutorial para aprender a jugar";
             }
         }
-        else if (screenWidth >= 1024f && screenWidth <= 1360f)
+        else
         {
             if (english)
             {

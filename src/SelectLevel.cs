@@ -42,8 +42,7 @@ public class SelectLevel : MonoBehaviour {
 
 
 	/// <summary>
-	/// Widths below 1280 match no branch, so padding and size stay 0 and every button is
-	/// zero-sized.
+	/// Widths below 1300 all take the smallest size, 80 px buttons with 20 px padding.
 	/// </summary>
 	private void SetSizes()
 	{
@@ -68,7 +67,7 @@ public class SelectLevel : MonoBehaviour {
 			slotPaddingLeft=20;
 			btnSize=90;			
 		}
-		else if(widthResolutionGame>=1280 && widthResolutionGame<1300)
+		else if(widthResolutionGame<1300)
 		{
 			slotPaddingTop=20;
 			slotPaddingLeft=20;

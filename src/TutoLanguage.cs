@@ -38,7 +38,6 @@ public class TutoLanguage : MonoBehaviour {
 		BGManager.english = !BGManager.english;
 		BGTutorial.english = !BGTutorial.english;
 
-		// Widths below 1024 keep the old sprite.
 		if (widthResolutionGame > 1360) 
 		{
 			if (english) 
@@ -50,7 +49,7 @@ public class TutoLanguage : MonoBehaviour {
 				btnLanguage.GetComponent<UnityEngine.UI.Image>().sprite=BEngSprite;
 			}
 		}
-		else if(widthResolutionGame >= 1024 && widthResolutionGame <= 1360)
+		else
 		{
 			if (english) 
 			{

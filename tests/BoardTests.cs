@@ -128,14 +128,18 @@ public class BoardTests
     }
 
     [Fact]
-    public void InterstitialLoadsWithTheBoardShowsOnTheNextLevelAndReloads()
+    public void InterstitialLoadsWithTheBoardShowsOnTheNextLevelAndANewOneLoads()
     {
         string output = new Play().Run(Level1 + Clear1);
         Assert.Contains("HandleInterstitialLoaded event received.", output);
         Assert.DoesNotContain("is shown", output);
         output = new Play().Run(Level1 + Clear1 + "click nextLevelButton");
         string shown = output.Substring(output.IndexOf("ad: interstitial YOUR_INTERSTITIAL_AD_UNIT_ID is shown"));
-        Assert.Matches("^ad: interstitial .* is shown\\s+HandleInterstitialOpening event received\\s+"
+        Assert.Matches("^ad: interstitial .* is shown\\s+HandleInterstitialOpening event received\\s+ad: interstitial .* is destroyed\\s+"
                        + "HandleInterstitialLoaded event received.\\s+HandleInterstitialClosed event received", shown);
+        string restart = "drag Color_04 Slot_4; click btnRestart; ";
+        output = new Play().Run(Level1 + restart + restart + restart + restart + restart + restart);
+        Assert.Equal(2, output.Split("ad: interstitial YOUR_INTERSTITIAL_AD_UNIT_ID is shown").Length - 1);
+        Assert.DoesNotContain("HandleInterstitialFailedToLoad", output);
     }
 }

@@ -30,6 +30,9 @@ public class MenuTests
         Assert.Contains("btnAudio (972,580) 128x128 image 255,255,255 Volume128", shown);
         Assert.Contains("txtSelect (640,580) 500x40 text \"Selecciona un Nivel\"", shown);
         Assert.Contains("1 (190,460) 80x80 image 6,53,0 -", shown);
+        shown = Play.Shown(new Play().Run("show", "1024x768"));
+        Assert.Contains("1 (62,484) 80x80 image 6,53,0 -", shown);
+        Assert.Contains("30 (962,284) 80x80 image 255,255,255 - not interactable", shown);
     }
 
     [Fact]

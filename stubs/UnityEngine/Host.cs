@@ -1,7 +1,7 @@
 // Stand-in for the Unity player: not part of Unity's API but the loop that Unity runs, for the
 // example program that builds the scenes and sends the input. It keeps the current scene's objects,
-// calls Awake, Start and Update by name, runs coroutines and Invokes, moves time a fixed step each
-// frame, switches scenes and copies objects for Instantiate. Not Unity's code.
+// calls Awake, Start, Update and OnDestroy by name, runs coroutines and Invokes, moves time a fixed
+// step each frame, switches scenes and copies objects for Instantiate. Not Unity's code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -125,6 +125,7 @@ namespace UnityEngine
 
         static void Clear()
         {
+            foreach (MonoBehaviour behaviour in started.ToList()) Send(behaviour, "OnDestroy");
             roots.Clear();
             behaviours.Clear();
             started.Clear();
