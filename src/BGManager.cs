@@ -404,18 +404,14 @@ public class BGManager : MonoBehaviour
 		
 		float posButtonRight = widthResolutionScreen - bgSideWidthSize - btnDist / 2;
 		
-		// Despite its name, this value is used as the Y coordinate of the restart and back
-		// buttons. With a 200 px prefab it places them 110 px up from the bottom.
-		float posButtonLeft1 = prefabSize / 2 + 10;
-		float posButtonLeft2 = bgSideWidthSize + btnDist / 2;
+		// The Y of the restart and back buttons. With a 200 px prefab it places them 110 px up
+		// from the bottom.
+		float posButtonBottom = prefabSize / 2 + 10;
+		float posButtonLeft = bgSideWidthSize + btnDist / 2;
 
-		float btn3 = bgSideWidthSize + btnDist / 2;
 		// This is the Y for the help and language buttons near the top. At a height of 1080 with a
 		// 200 px prefab it is 1080 - 100 - 10 = 970.
-		float btn4 = UnityEngine.Screen.currentResolution.height - prefabSize / 2 - 10;
-
-		float btnLang    = posButtonRight;
-		float btnLangVer = btn4;
+		float posButtonTop = UnityEngine.Screen.currentResolution.height - prefabSize / 2 - 10;
 
 		// Restart button
 		if (prefabSize == 200)
@@ -463,11 +459,11 @@ public class BGManager : MonoBehaviour
 			nextLevelButton.GetComponent<Image>().sprite = btnSprites[ 5 ];
 		}
 		
-		btnRestart.GetComponent<RectTransform>().position = new Vector3 (posButtonRight, posButtonLeft1, 0);
-		btnBack   .GetComponent<RectTransform>().position = new Vector3 (posButtonLeft2, posButtonLeft1, 0);
-		btnHelp   .GetComponent<RectTransform>().position = new Vector3 (btn3, btn4, 0);
+		btnRestart.GetComponent<RectTransform>().position = new Vector3 (posButtonRight, posButtonBottom, 0);
+		btnBack   .GetComponent<RectTransform>().position = new Vector3 (posButtonLeft, posButtonBottom, 0);
+		btnHelp   .GetComponent<RectTransform>().position = new Vector3 (posButtonLeft, posButtonTop, 0);
 
-		btnLanguage.GetComponent<RectTransform>().position = new Vector3 (btnLang, btnLangVer, 0);
+		btnLanguage.GetComponent<RectTransform>().position = new Vector3 (posButtonRight, posButtonTop, 0);
 
 		nextPhaseButton.GetComponent<RectTransform>().position = new Vector3 (widthResolutionScreen / 2,
 		                                                                      (UnityEngine.Screen.currentResolution.height / 2)
