@@ -485,8 +485,8 @@ public class BGManager : MonoBehaviour
 
 	void LoadImgResources()
 	{
-		string pathHelpBig    = "Images/HelpPanels/Medium/";
-		string pathHelpSmall  = "Images/HelpPanels/Big/";
+		string pathHelpSmall  = "Images/HelpPanels/Medium/";
+		string pathHelpBig    = "Images/HelpPanels/Big/";
 		string pathIconsSmall = "Images/HelpIcons/128/";
 		string pathIconsBig   = "Images/HelpIcons/200/";
 		
@@ -504,18 +504,18 @@ public class BGManager : MonoBehaviour
 			btnSprites[ 5 ] = (Sprite) Resources.Load ("Images/Buttons/200/BtnNext200", typeof (Sprite));
 
 
-			Object[] sprites1     = Resources.LoadAll (pathHelpSmall, typeof (Sprite));
-			imgIcnHelpSprites = new Sprite[sprites1.Length];
+			Object[] helpPanels   = Resources.LoadAll (pathHelpBig, typeof (Sprite));
+			imgIcnHelpSprites = new Sprite[helpPanels.Length];
 
-			for (int i = 0; i < sprites1.Length; ++i)
-				imgIcnHelpSprites[ i ] = (Sprite) sprites1[ i ];
+			for (int i = 0; i < helpPanels.Length; ++i)
+				imgIcnHelpSprites[ i ] = (Sprite) helpPanels[ i ];
 
 
-			Object[] sprites2     = Resources.LoadAll (pathIconsBig, typeof (Sprite));
-			icnHelpSprites = new Sprite[sprites2.Length];
+			Object[] helpIcons    = Resources.LoadAll (pathIconsBig, typeof (Sprite));
+			icnHelpSprites = new Sprite[helpIcons.Length];
 
-			for (int i = 0; i < sprites2.Length; ++i)
-				icnHelpSprites[ i ] = (Sprite) sprites2[ i ];
+			for (int i = 0; i < helpIcons.Length; ++i)
+				icnHelpSprites[ i ] = (Sprite) helpIcons[ i ];
 
 			imgHelpSprites[ 0 ] = (Sprite) Resources.Load ("Images/HelpPanels/ENG_BPanelHelp", typeof (Sprite));
 			imgHelpSprites[ 1 ] = (Sprite) Resources.Load ("Images/HelpPanels/SPA_BPanelHelp", typeof (Sprite));
@@ -530,18 +530,18 @@ public class BGManager : MonoBehaviour
 			btnSprites[ 5 ] = (Sprite) Resources.Load ("Images/Buttons/128/BtnNext128", typeof (Sprite));
 			
 
-			Object[] sprites3 = Resources.LoadAll (pathHelpBig, typeof(Sprite));
-			imgIcnHelpSprites = new Sprite[sprites3.Length];
+			Object[] helpPanels = Resources.LoadAll (pathHelpSmall, typeof(Sprite));
+			imgIcnHelpSprites = new Sprite[helpPanels.Length];
 
-			for (int i = 0; i < sprites3.Length; ++i)
-				imgIcnHelpSprites[ i ] = (Sprite) sprites3[ i ];
+			for (int i = 0; i < helpPanels.Length; ++i)
+				imgIcnHelpSprites[ i ] = (Sprite) helpPanels[ i ];
 			
 			
-			Object[] sprites4 = Resources.LoadAll (pathIconsSmall, typeof(Sprite));
-			icnHelpSprites = new Sprite[sprites4.Length];
+			Object[] helpIcons = Resources.LoadAll (pathIconsSmall, typeof(Sprite));
+			icnHelpSprites = new Sprite[helpIcons.Length];
 			
-			for (int i = 0; i < sprites4.Length; ++i)
-				icnHelpSprites[ i ] = (Sprite) sprites4[ i ];
+			for (int i = 0; i < helpIcons.Length; ++i)
+				icnHelpSprites[ i ] = (Sprite) helpIcons[ i ];
 
 			imgHelpSprites[ 0 ] = (Sprite) Resources.Load ("Images/HelpPanels/ENG_MPanelHelp", typeof (Sprite));
 			imgHelpSprites[ 1 ] = (Sprite) Resources.Load ("Images/HelpPanels/SPA_MPanelHelp", typeof (Sprite));
