@@ -279,9 +279,9 @@ public class BGManager : MonoBehaviour
 
 				// Big and medium prefabs
 				if (prefabSize == 200)
-					color = Instantiate (bColorPrefab) as GameObject;
+					color = Instantiate (bColorPrefab);
 				else
-					color = Instantiate (mColorPrefab) as GameObject;
+					color = Instantiate (mColorPrefab);
 
 
 				// The loop runs only for j = 0 and j = 1, so the second pass continues numbering
@@ -352,13 +352,13 @@ public class BGManager : MonoBehaviour
 		{
 			// The side colours are looked up by the names Color_00 to Color_07. GameObject.Find
 			// returns only active objects, and a missing one makes the next line throw.
-			GameObject c = GameObject.Find ("Color_0" + i) as GameObject;
+			GameObject c = GameObject.Find ("Color_0" + i);
 
 			c.GetComponent<Image> ().sprite = null;
 			c.GetComponent<Image> ().color  = myColors[ i ];
 			c.GetComponent<RectTransform> ().sizeDelta = new Vector3 (prefabSize, prefabSize, 0);
 
-			btnColor = (Button) c.GetComponent<Button>();
+			btnColor = c.GetComponent<Button>();
 			// The side colours start in drag mode. Their Button is enabled only while the help
 			// panel is open, by DisableDragEnableClickColors.
 			btnColor.enabled = false;
@@ -375,7 +375,7 @@ public class BGManager : MonoBehaviour
 		// Init Black to White with the original colors
 		for (int i = 0; i < myColors.Length; ++i)
 		{
-			GameObject c = GameObject.Find ("Color_0" + i) as GameObject;
+			GameObject c = GameObject.Find ("Color_0" + i);
 
 			c.GetComponent<Image> ().color  = new Color32(255, 255, 255, 255);
 			c.GetComponent<Image> ().sprite = icnHelpSprites[ i ];
@@ -554,7 +554,7 @@ public class BGManager : MonoBehaviour
 	{
 		for (int i = 0; i < 8; ++i)
 		{
-			GameObject c = GameObject.Find ("Color_0" + i) as GameObject;
+			GameObject c = GameObject.Find ("Color_0" + i);
 			c.GetComponent<Image>().enabled = false;
 		}
 	}
@@ -563,7 +563,7 @@ public class BGManager : MonoBehaviour
 	{
 		for (int i = 0; i < 8; ++i)
 		{
-			GameObject c = GameObject.Find ("Color_0" + i) as GameObject;
+			GameObject c = GameObject.Find ("Color_0" + i);
 			c.GetComponent<Image>().enabled = true;
 		}
 	}
@@ -964,14 +964,14 @@ public class BGManager : MonoBehaviour
 
 		for (int i = 0; i < 8; ++i)
 		{
-			GameObject c = GameObject.Find ("Color_0" + i) as GameObject;
+			GameObject c = GameObject.Find ("Color_0" + i);
 
 			// Disable drag
-			dragColor = (DragManager) c.GetComponent<DragManager>();
+			dragColor = c.GetComponent<DragManager>();
 			dragColor.enabled = false;
 
 			// Enable click
-			btnColor = (Button) c.GetComponent<Button>();
+			btnColor = c.GetComponent<Button>();
 			btnColor.enabled = true;
 		}
 	}
@@ -983,14 +983,14 @@ public class BGManager : MonoBehaviour
 
 		for (int i = 0; i < 8; ++i)
 		{
-			GameObject c = GameObject.Find ("Color_0" + i) as GameObject;
+			GameObject c = GameObject.Find ("Color_0" + i);
 
 			// Enable drag
-			dragColor = (DragManager) c.GetComponent<DragManager>();
+			dragColor = c.GetComponent<DragManager>();
 			dragColor.enabled = true;
 
 			// Disable click
-			btnColor = (Button) c.GetComponent<Button>();
+			btnColor = c.GetComponent<Button>();
 			btnColor.enabled = false;
 		}
 	}

@@ -147,11 +147,11 @@ public class BGTutorial : MonoBehaviour
 				// 200 uses the smaller prefab.
 				if(prefabSize == 200)
 				{
-					clone = (GameObject) Instantiate(bColorPrefab);
+					clone = Instantiate(bColorPrefab);
 				}
 				else
 				{
-					clone = (GameObject) Instantiate(mColorPrefab);
+					clone = Instantiate(mColorPrefab);
 				}
 
 				if(j != 1)
