@@ -222,12 +222,12 @@ public class BGTutorial : MonoBehaviour
 		// board and the right side panel. PlaceCentralColors must run first or that slot has no
 		// position yet.
 		float howFarFromTheBG = widthResolutionScreen - bgSideWidthSize - (allColors[15].GetComponent<RectTransform>().position.x + (prefabSize/2));
-		float backPositionX = widthResolutionScreen - bgSideWidthSize - (howFarFromTheBG/2);
-		float backPositionY = (prefabSize/2) + 10;
+		float languagePositionX = widthResolutionScreen - bgSideWidthSize - (howFarFromTheBG/2);
+		float buttonsPositionY = (prefabSize/2) + 10;
 
-		// Mirrors the Back position onto the left side, so the two buttons sit centred in the gaps
-		// on either side of the board.
-		float languagePositionX = bgSideWidthSize + (howFarFromTheBG/2);
+		// Mirrors the Language position onto the left side, so the two buttons sit centred in the
+		// gaps on either side of the board.
+		float backPositionX = bgSideWidthSize + (howFarFromTheBG/2);
 
 		if(prefabSize == 200)
 		{
@@ -266,10 +266,8 @@ public class BGTutorial : MonoBehaviour
 			btnChangePhase.GetComponent<UnityEngine.UI.Image>().sprite = btnSprites[7];
 		}
 
-		// The language button takes the right-hand X and the back button the left-hand X, whatever
-		// the variable names say.
-		btnLanguage.GetComponent<RectTransform>().position = new Vector3(backPositionX, backPositionY, 0.0f);
-		btnBack.GetComponent<RectTransform>().position = new Vector3(languagePositionX, backPositionY, 0.0f);
+		btnLanguage.GetComponent<RectTransform>().position = new Vector3(languagePositionX, buttonsPositionY, 0.0f);
+		btnBack.GetComponent<RectTransform>().position = new Vector3(backPositionX, buttonsPositionY, 0.0f);
 		// Puts the button half a padding above the bottom edge of background_04, with its bottom
 		// edge on that line.
 		btnChangePhase.GetComponent<RectTransform>().position = new Vector3(widthResolutionScreen/2, 
