@@ -160,11 +160,11 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void BlackMove_01(int position){
 		
-		Color col1= new Color32(0, 0, 0, 255);// BLACK
+		Color black = new Color32(0, 0, 0, 255);
 		
 		// Both conditions must hold: the dropped piece must be black and it must land on slot 0.
 		// The exact Equals test works because both sides come from the same Color32 bytes.
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position==0){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(black) && position==0){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			BGTutorial.AllColors[position].GetComponent<Image>().color = new Color32(36, 76, 146, 255); // BLUE
@@ -187,9 +187,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void BlackMove_02(int position){
 		
-		Color col1= new Color32(0, 0, 0, 255);// BLACK
+		Color black = new Color32(0, 0, 0, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position==2){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(black) && position==2){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			BGTutorial.AllColors[position].GetComponent<Image>().color = new Color32(206, 57, 57, 255); // RED
@@ -210,9 +210,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void WhiteMove_01(int position){
 		
-		Color col1= new Color32(255, 255, 255, 255);// WHITE
+		Color white = new Color32(255, 255, 255, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position==15){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(white) && position==15){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			BGTutorial.AllColors[position].GetComponent<Image>().color = new Color32(255, 240, 0, 255); // YELLOW
@@ -233,9 +233,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void WhiteMove_02(int position){
 		
-		Color col1= new Color32(255, 255, 255, 255);// WHITE
+		Color white = new Color32(255, 255, 255, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position==9){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(white) && position==9){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			BGTutorial.AllColors[position].GetComponent<Image>().color = new Color32(108, 136, 10, 255); // GREEN
@@ -255,9 +255,9 @@ public class TutorialManager : MonoBehaviour {
 	/// shows no panel and leaves the board as it is.
 	/// </summary>
 	void PurpleMove(int position){
-		Color col1= new Color32(178, 112, 177, 255); // PURPLE
+		Color purple = new Color32(178, 112, 177, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1)){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(purple)){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			// These slots hold the reds and blues that Level_05 placed, each swapped to the other
@@ -282,9 +282,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void OrangeMove(int position){
 		
-		Color col1= new Color32(255, 109, 0, 255);// ORANGE
+		Color orange = new Color32(255, 109, 0, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1)){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(orange)){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			BGTutorial.AllColors[1].GetComponent<Image>().color = new Color32(255, 240, 0, 255); // YELLOW
@@ -307,9 +307,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void RedMove(int position){
 		
-		Color col1= new Color32(206, 57, 57, 255);// RED
+		Color red = new Color32(206, 57, 57, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position == 10){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(red) && position == 10){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			BGTutorial.AllColors[6].GetComponent<Image>().color = new Color32(71, 71, 71, 255); // DEFAULT
@@ -334,9 +334,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void BlueMove(int position){
 		
-		Color col1= new Color32(36, 76, 146, 255);// BLUE
+		Color blue = new Color32(36, 76, 146, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position == 9){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(blue) && position == 9){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			BGTutorial.AllColors[4].GetComponent<Image>().color = new Color32(71, 71, 71, 255); // DEFAULT
@@ -359,9 +359,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void GreenMove(int position){
 		
-		Color col1= new Color32(108, 136, 10, 255);// GREEN
+		Color green = new Color32(108, 136, 10, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position == 6){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(green) && position == 6){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			
@@ -388,9 +388,9 @@ public class TutorialManager : MonoBehaviour {
 	/// </summary>
 	void YellowMove(int position){
 		
-		Color col1= new Color32(255, 240, 0, 255);// YELLOW
+		Color yellow = new Color32(255, 240, 0, 255);
 		
-		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(col1) && position == 10){
+		if(BGTutorial.AllColors[position].GetComponent<Image>().color.Equals(yellow) && position == 10){
 			audioSrc.PlayOneShot(clipOK);
 			success = true;
 			endTutorial = true;
