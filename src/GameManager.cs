@@ -76,7 +76,7 @@ public class GameManager : MonoBehaviour {
         // Every handler below gets the same tapped index and reads that tile's colour at the
         // moment it runs. Only one handler can match the starting colour. A colour that lands on
         // the tile during an earlier handler is acted on by any later handler in this list. Black
-        // runs before White, Pink and Orange. If Black pulls in a white, pink or orange tile from
+        // runs before White, Purple and Orange. If Black pulls in a white, purple or orange tile from
         // its mirror, that colour fires in the same tap. In phases 2 and 3, BlueMove turns the
         // tile red, but RedMove has already run, so the red stays. Reordering these calls changes
         // the puzzle rules. Position is -1 when no tap is pending, and resetting it after the
@@ -88,7 +88,7 @@ public class GameManager : MonoBehaviour {
             YellowMove (DragManager.position);
             BlackMove (DragManager.position);
             WhiteMove (DragManager.position);
-            PinkMove (DragManager.position);
+            PurpleMove (DragManager.position);
             OrangeMove (DragManager.position);
             PlaySound (0);
             DragManager.position = -1;
@@ -553,16 +553,16 @@ public class GameManager : MonoBehaviour {
         }
     }
 
-    void PinkMove(int position){
+    void PurpleMove(int position){
         Color red = new Color32 (206, 57, 57, 255);
         Color blue = new Color32 (36, 76, 146, 255);
-        Color pink = new Color32 (178, 112, 177, 255);
+        Color purple = new Color32 (178, 112, 177, 255);
 
-        if (BGManager.AllColors [position].GetComponent<Image> ().color.Equals (pink)) {
+        if (BGManager.AllColors [position].GetComponent<Image> ().color.Equals (purple)) {
             // The else-if makes this a single-pass swap: a red tile turned blue is not turned back
             // within the same iteration. Example: red at 0 and blue at 5 become blue at 0 and red
-            // at 5. The pink tile matches neither colour, so it is left for
-            // EndActionPinkOrangeMove.
+            // at 5. The purple tile matches neither colour, so it is left for
+            // EndActionPurpleOrangeMove.
             for(int i=0;i<BGManager.AllColors.Count;i++){
                 if (BGManager.AllColors [i].GetComponent<Image> ().color.Equals (red)) {
                     BGManager.AllColors [i].GetComponent<Image> ().color = blue;
@@ -570,7 +570,7 @@ public class GameManager : MonoBehaviour {
                     BGManager.AllColors [i].GetComponent<Image> ().color = red;
                 }
             }
-            EndActionPinkOrangeMove (position);
+            EndActionPurpleOrangeMove (position);
         }
     }
 
@@ -580,8 +580,8 @@ public class GameManager : MonoBehaviour {
         Color orange = new Color32 (255, 109, 0, 255);
 
         if (BGManager.AllColors [position].GetComponent<Image> ().color.Equals (orange)) {
-            // Same single-pass swap as PinkMove, for green and yellow. The orange tile itself is
-            // left for EndActionPinkOrangeMove.
+            // Same single-pass swap as PurpleMove, for green and yellow. The orange tile itself is
+            // left for EndActionPurpleOrangeMove.
             for(int i=0;i<BGManager.AllColors.Count;i++){
                 if (BGManager.AllColors [i].GetComponent<Image> ().color.Equals (green)) {
                     BGManager.AllColors [i].GetComponent<Image> ().color = yellow;
@@ -589,7 +589,7 @@ public class GameManager : MonoBehaviour {
                     BGManager.AllColors [i].GetComponent<Image> ().color = green;
                 }
             }
-            EndActionPinkOrangeMove (position);
+            EndActionPurpleOrangeMove (position);
         }
     }
 
@@ -717,21 +717,21 @@ public class GameManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// Decides what the tapped pink or orange tile becomes after the board-wide swap. In phases 1
-    /// and 2 it becomes blank. In phase 3, pink becomes blue and orange becomes yellow. The swap
+    /// Decides what the tapped purple or orange tile becomes after the board-wide swap. In phases 1
+    /// and 2 it becomes blank. In phase 3, purple becomes blue and orange becomes yellow. The swap
     /// loop has already run, so this new blue or yellow is not swapped again in the same tap. For
     /// any other phaseGame value the tile keeps its colour.
     /// </summary>
-    void EndActionPinkOrangeMove(int pos){
+    void EndActionPurpleOrangeMove(int pos){
         Color blank = new Color32 (71, 71, 71, 255);
-        Color pink = new Color32 (178, 112, 177, 255);
+        Color purple = new Color32 (178, 112, 177, 255);
         Color orange = new Color32 (255, 109, 0, 255);
         Color blue = new Color32 (36, 76, 146, 255);
         Color yellow = new Color32 (255, 240, 0, 255);
         if (phaseGame == 1 || phaseGame == 2) {
             BGManager.AllColors [pos].GetComponent<Image> ().color = blank;
         } else if (phaseGame == 3) {
-            if (BGManager.AllColors [pos].GetComponent<Image> ().color.Equals (pink)) {
+            if (BGManager.AllColors [pos].GetComponent<Image> ().color.Equals (purple)) {
                 BGManager.AllColors [pos].GetComponent<Image> ().color = blue;
             } else if (BGManager.AllColors [pos].GetComponent<Image> ().color.Equals (orange)) {
                 BGManager.AllColors [pos].GetComponent<Image> ().color = yellow;
@@ -879,7 +879,7 @@ public class GameManager : MonoBehaviour {
     /// <summary>
     /// Each layout sets all 16 tiles row by row, with 0–3 as the top row, so loading replaces
     /// whatever was on the board. RestartLevel relies on this. Layouts 1–30 use only red, blue,
-    /// green, yellow and blank. Black, white, pink and orange appear only in Level_00.
+    /// green, yellow and blank. Black, white, purple and orange appear only in Level_00.
     /// </summary>
     void Level_01(){
         BGManager.AllColors [0].GetComponent<Image> ().color = new Color32 (206, 57, 57, 255);
