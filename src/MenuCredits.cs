@@ -51,26 +51,26 @@ public class MenuCredits : MonoBehaviour
     {
         float margin = 0f;
         float border = 0f;
-        float rectHeight = 0f;
-        float labelsX, centerLabelsTopY;
-        float availableHeightTop = 0f;
-        float availableHeightDown = 0f;
+        float btnSize = 0f;
+        float boardWidth, boardHeight;
+        float topTextY = 0f;
+        float bottomTextY = 0f;
         // heightResolutionGame is an int, so this halves with integer division.
-        float rectThirdPartY = heightResolutionGame / 2;
+        float centerY = heightResolutionGame / 2;
 
         // Tiers run down by width: 1920+, 1600-1919, 1300-1599 and below 1300.
         if (widthResolutionGame >= 1920)
         {
             margin = 40f;
             border = 40f;
-            rectHeight = 120f;
+            btnSize = 120f;
             txt01.fontSize = 40;
             txt02.fontSize = 34;
             txt03.fontSize = 34;
             txt04.fontSize = 34;
 
-            availableHeightTop = heightResolutionGame / 2 + 100;
-            availableHeightDown = heightResolutionGame / 2 - 90;
+            topTextY = heightResolutionGame / 2 + 100;
+            bottomTextY = heightResolutionGame / 2 - 90;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(400f, 100f, 0f);
@@ -82,14 +82,14 @@ public class MenuCredits : MonoBehaviour
         {
             margin = 30f;
             border = 30f;
-            rectHeight = 100f;
+            btnSize = 100f;
             txt01.fontSize = 34;
             txt02.fontSize = 30;
             txt03.fontSize = 30;
             txt04.fontSize = 30;
 
-            availableHeightTop = heightResolutionGame / 2 + 90;
-            availableHeightDown = heightResolutionGame / 2 - 80;
+            topTextY = heightResolutionGame / 2 + 90;
+            bottomTextY = heightResolutionGame / 2 - 80;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(360f, 90f, 0f);
@@ -101,14 +101,14 @@ public class MenuCredits : MonoBehaviour
         {
             margin = 20f;
             border = 20f;
-            rectHeight = 90f;
+            btnSize = 90f;
             txt01.fontSize = 30;
             txt02.fontSize = 21;
             txt03.fontSize = 21;
             txt04.fontSize = 21;
 
-            availableHeightTop = heightResolutionGame / 2 + 60;
-            availableHeightDown = heightResolutionGame / 2 - 50;
+            topTextY = heightResolutionGame / 2 + 60;
+            bottomTextY = heightResolutionGame / 2 - 50;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(250f, 60f, 0f);
@@ -120,14 +120,14 @@ public class MenuCredits : MonoBehaviour
         {
             margin = 20f;
             border = 20f;
-            rectHeight = 80f;
+            btnSize = 80f;
             txt01.fontSize = 26;
             txt02.fontSize = 20;
             txt03.fontSize = 20;
             txt04.fontSize = 20;
 
-            availableHeightTop = heightResolutionGame / 2 + 60;
-            availableHeightDown = heightResolutionGame / 2 - 50;
+            topTextY = heightResolutionGame / 2 + 60;
+            bottomTextY = heightResolutionGame / 2 - 50;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(250f, 60f, 0f);
@@ -137,20 +137,20 @@ public class MenuCredits : MonoBehaviour
         }
 
         // Backgrounds
-        labelsX = 10 * (rectHeight + border) + border;
-        centerLabelsTopY = 3 * (rectHeight + margin) + margin; 
+        boardWidth = 10 * (btnSize + border) + border;
+        boardHeight = 3 * (btnSize + margin) + margin; 
 
-        background_01.sizeDelta = new Vector3(labelsX - (2 * border), centerLabelsTopY - (2 * margin), 0f);
+        background_01.sizeDelta = new Vector3(boardWidth - (2 * border), boardHeight - (2 * margin), 0f);
         background_02.sizeDelta = new Vector3(background_01.sizeDelta.x - 20, background_01.sizeDelta.y - 20, 0f);
         background_03.sizeDelta = new Vector3(background_02.sizeDelta.x - 80, background_02.sizeDelta.y - 80, 0f);
         background_04.sizeDelta = new Vector3(background_03.sizeDelta.x - 20, background_03.sizeDelta.y - 20, 0f);
-        txt01.GetComponent<RectTransform>().position = new Vector3(widthResolutionGame / 2, availableHeightTop, 0f);
+        txt01.GetComponent<RectTransform>().position = new Vector3(widthResolutionGame / 2, topTextY, 0f);
         // txt02 is placed just inside the left edge of background_04, offset by half of txt02's
         // preferred width plus one border.
-        txt02.GetComponent<RectTransform>().position = new Vector3((widthResolutionGame / 2) - (background_04.sizeDelta.x / 2) + (txt02.preferredWidth / 2 + border), rectThirdPartY, 0f);
-        txt03.GetComponent<RectTransform>().position = new Vector3(widthResolutionGame / 2, availableHeightDown, 0f);
+        txt02.GetComponent<RectTransform>().position = new Vector3((widthResolutionGame / 2) - (background_04.sizeDelta.x / 2) + (txt02.preferredWidth / 2 + border), centerY, 0f);
+        txt03.GetComponent<RectTransform>().position = new Vector3(widthResolutionGame / 2, bottomTextY, 0f);
         // Mirrors txt02 on the right edge, also using txt02's preferred width for the offset.
-        txt04.GetComponent<RectTransform>().position = new Vector3((widthResolutionGame / 2) + (background_04.sizeDelta.x / 2) - (txt02.preferredWidth / 2 + border), rectThirdPartY, 0f);
+        txt04.GetComponent<RectTransform>().position = new Vector3((widthResolutionGame / 2) + (background_04.sizeDelta.x / 2) - (txt02.preferredWidth / 2 + border), centerY, 0f);
     }
 
     /// <summary>
