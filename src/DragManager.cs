@@ -43,7 +43,7 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 			
 			// Find by name returns the first match, so slot names must be unique in the scene.
 			GameObject tg = GameObject.Find(nameOfCollidingGO);
-            float distanceToCollidingGoB = Vector3.Distance(tg.transform.position, this.transform.position);
+            float distanceToCollidingGO = Vector3.Distance(tg.transform.position, this.transform.position);
             
             // A slot highlighted earlier in this drag goes back to grey once the piece is over another object.
             if(highlightedSlot != null && highlightedSlot != tg && highlightedSlot.GetComponent<Image>().color.Equals(bWhite))
@@ -52,7 +52,7 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
             }
             //Si está muy cercano al objeto con el que tiene mayor índice de colisión (por eso de renderizado entre padres e
             //hijos), se cambia del color gris original de los prefabs al color seleccionado.
-			if(distanceToCollidingGoB < 50)
+			if(distanceToCollidingGO < 50)
 			{
 				if(tg.GetComponent<Image>().color.Equals(bGray) && nameOfCollidingGO.Contains("Slot_"))
 				{
@@ -62,7 +62,7 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 				}
 			}
             //Si se aleja más de lo debido, regresa al color original
-            if(distanceToCollidingGoB > 50)
+            if(distanceToCollidingGO > 50)
 			{
 				if(tg.GetComponent<Image>().color.Equals(bWhite) && nameOfCollidingGO.Contains("Slot_"))
 				{
@@ -92,13 +92,13 @@ public class DragManager : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 			string nameOfCollidingGO = results[1].gameObject.name;
 			
 			GameObject tg = GameObject.Find(nameOfCollidingGO);
-			float distanceToCollidingGoCD = Vector3.Distance(tg.transform.position, this.transform.position);
+			float distanceToCollidingGO = Vector3.Distance(tg.transform.position, this.transform.position);
 			
             //Si está suficientemente cerca, la posición actual se iguala a la del Slot
             //en el que está, se obtiene en qué posición está (Slot_0 a Slot_15), se regresa
             //la posición del objeto a la posición del prefab base, y se desactiva para que ya no se
             //pueda mover
-			if(distanceToCollidingGoCD < 50)
+			if(distanceToCollidingGO < 50)
 			{
 				// A drop only counts on a slot that is highlighted. The piece copies its colour
 				// there, goes back to its start position and hides its image, so it cannot be
