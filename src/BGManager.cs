@@ -109,9 +109,8 @@ public class BGManager : MonoBehaviour
 		afterFirstLoad = false;
 
 		allColors = new List<GameObject> ();
-		// There are 8 entries, one per entry of myColors. EnableSideColors and PlaceSideColors
-		// index it with myColors.Length.
-		onOffColors = new int[ 8 ];
+		// One entry per entry of myColors, as EnableSideColors and PlaceSideColors index it.
+		onOffColors = new int[ myColors.Length ];
 
 		widthResolutionScreen = Screen.currentResolution.width;
 
@@ -552,7 +551,7 @@ public class BGManager : MonoBehaviour
 
 	void HideColorsToMove()
 	{
-		for (int i = 0; i < 8; ++i)
+		for (int i = 0; i < myColors.Length; ++i)
 		{
 			GameObject c = GameObject.Find ("Color_0" + i);
 			c.GetComponent<Image>().enabled = false;
@@ -561,7 +560,7 @@ public class BGManager : MonoBehaviour
 
 	void ShowColorsToMove()
 	{
-		for (int i = 0; i < 8; ++i)
+		for (int i = 0; i < myColors.Length; ++i)
 		{
 			GameObject c = GameObject.Find ("Color_0" + i);
 			c.GetComponent<Image>().enabled = true;
@@ -962,7 +961,7 @@ public class BGManager : MonoBehaviour
 		DragManager       dragColor;
 		Button btnColor;
 
-		for (int i = 0; i < 8; ++i)
+		for (int i = 0; i < myColors.Length; ++i)
 		{
 			GameObject c = GameObject.Find ("Color_0" + i);
 
@@ -981,7 +980,7 @@ public class BGManager : MonoBehaviour
 		DragManager dragColor;
 		Button btnColor;
 
-		for (int i = 0; i < 8; ++i)
+		for (int i = 0; i < myColors.Length; ++i)
 		{
 			GameObject c = GameObject.Find ("Color_0" + i);
 

@@ -125,8 +125,7 @@ public class SelectLevel : MonoBehaviour {
 	{
 		int levels_unlocked = PlayerPrefs.GetInt ("levelUnlocked");
 		
-		// Reads 30 fixed entries, so buttons must stay at least 30 or indexing throws.
-		for (int i = 0; i<30; i++) 
+		for (int i = 0; i<buttons; i++) 
 		{
 			// A missing key reads as 0, which leaves every level disabled.
 			if(levels_unlocked>i) 
