@@ -204,18 +204,13 @@ public class GameManager : MonoBehaviour {
     /// </summary>
     bool isBoardClean(){
         int counter = 0;
-        bool clean = false;
         Color blank = new Color32 (71, 71, 71, 255);
         for (int i = 0; i < BGManager.AllColors.Count; i++) {
             if (BGManager.AllColors [i].GetComponent<Image> ().color.Equals (blank)) {
                 counter++;
             }
         }
-        if (counter == 16) {
-            clean = true;
-        }
-        counter = 0;
-        return clean;
+        return counter == 16;
     }
 
     /// <summary>

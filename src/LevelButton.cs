@@ -19,8 +19,7 @@ public class LevelButton : MonoBehaviour
     /// </summary>
     public void LoadLevel()
     {
-        string nombreDelBoton = gameObject.name;
-        int.TryParse(nombreDelBoton, out GameManager.level);
+        int.TryParse(gameObject.name, out GameManager.level);
         GetPhaseGame(GameManager.level);
 
         gameObject.GetComponent<AudioSource>().PlayOneShot(btnClick);

@@ -44,9 +44,7 @@ public class MainMenu : MonoBehaviour
     private void Awake()
     {
         // On first run the key is missing, so it defaults to level 1 unlocked.
-        int auxLevelUnlocked = PlayerPrefs.GetInt("levelUnlocked", 1);
-
-        if (auxLevelUnlocked == 1)
+        if (PlayerPrefs.GetInt("levelUnlocked", 1) == 1)
         {
             PlayerPrefs.SetInt("levelUnlocked", 1);
         }

@@ -36,7 +36,6 @@ public class MenuAudio : MonoBehaviour
     public void VolumeOnOff()
     {
         float screenWidth = Screen.currentResolution.width;
-        float screenHeight = Screen.currentResolution.height;
 
         audioSrc.PlayOneShot(btnClip);
         musicOn = !musicOn;

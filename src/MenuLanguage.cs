@@ -41,7 +41,6 @@ public class MenuLanguage : MonoBehaviour {
     public void ChangeLanguage()
     {
         float screenWidth = Screen.currentResolution.width;
-        float screenHeight = Screen.currentResolution.height;
 
         audioSrc.PlayOneShot(btnClip);
         english = !english;
