@@ -1059,8 +1059,7 @@ public class GameManager : MonoBehaviour {
         BGManager.AllColors [8].GetComponent<Image> ().color = new Color32 (36, 76, 146, 255);
         BGManager.AllColors [9].GetComponent<Image> ().color = new Color32 (36, 76, 146, 255);
         BGManager.AllColors [10].GetComponent<Image> ().color = new Color32 (36, 76, 146, 255);
-        BGManager.AllColors [11].GetComponent<Image> ().color = new Color32 (36, 76, 146, 255)
-        ;
+        BGManager.AllColors [11].GetComponent<Image> ().color = new Color32 (36, 76, 146, 255);
         BGManager.AllColors [12].GetComponent<Image> ().color = new Color32 (108, 136, 10, 255);
         BGManager.AllColors [13].GetComponent<Image> ().color = new Color32 (108, 136, 10, 255);
         BGManager.AllColors [14].GetComponent<Image> ().color = new Color32 (71, 71, 71, 255);

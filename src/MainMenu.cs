@@ -123,26 +123,26 @@ public class MainMenu : MonoBehaviour
             btnSprites[6] = (Sprite)Resources.Load("Images/Buttons/200/Credits200", (typeof(Sprite)));
 
             // Buttons
-            btnExit.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f); ;
+            btnExit.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f);
             btnExit.GetComponent<Image>().sprite = btnSprites[0];
 
-            btnLanguage.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f); ;
+            btnLanguage.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f);
             // The button shows the language it will switch to, so the Spanish sprite appears while
             // English is active.
             if (english) btnLanguage.GetComponent<Image>().sprite = btnSprites[2];
             else btnLanguage.GetComponent<Image>().sprite = btnSprites[1];
 
-            btnAudio.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f); ;
+            btnAudio.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f);
             btnAudio.GetComponent<Image>().sprite = btnSprites[4];
 
-            btnTutorial.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f); ;
+            btnTutorial.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f);
             btnTutorial.GetComponent<Image>().sprite = btnSprites[3];
 
-            btnCredits.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f); ;
+            btnCredits.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 200f, 0f);
             btnCredits.GetComponent<Image>().sprite = btnSprites[6];
 
             // Loading Ball
-            mySlider.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 30f, 0f); ;            
+            mySlider.GetComponent<RectTransform>().sizeDelta = new Vector3(200f, 30f, 0f);            
         }
         else if (screenWidth <= 1600f)
         {
@@ -150,9 +150,9 @@ public class MainMenu : MonoBehaviour
             borderSize = 30;
             btnSize = 128;
             txtSelect.fontSize = 40;
-            txtSelect.GetComponent<RectTransform>().sizeDelta = new Vector3(500f, 40f, 0f); ;
+            txtSelect.GetComponent<RectTransform>().sizeDelta = new Vector3(500f, 40f, 0f);
             txtAdvise.fontSize = 30;
-            txtAdvise.GetComponent<RectTransform>().sizeDelta = new Vector3(640f, 40f, 0f); ;
+            txtAdvise.GetComponent<RectTransform>().sizeDelta = new Vector3(640f, 40f, 0f);
 
             //Buttons Sprites
             btnSprites[0] = (Sprite)Resources.Load("Images/Buttons/128/Exit128", (typeof(Sprite)));
@@ -164,24 +164,24 @@ public class MainMenu : MonoBehaviour
             btnSprites[6] = (Sprite)Resources.Load("Images/Buttons/128/Credits128", (typeof(Sprite)));
 
             // Buttons
-            btnExit.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f); ;
+            btnExit.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f);
             btnExit.GetComponent<Image>().sprite = btnSprites[0];
 
-            btnLanguage.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f); ;
+            btnLanguage.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f);
             if (english) btnLanguage.GetComponent<Image>().sprite = btnSprites[2];
             else btnLanguage.GetComponent<Image>().sprite = btnSprites[1];
 
-            btnAudio.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f); ;
+            btnAudio.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f);
             btnAudio.GetComponent<Image>().sprite = btnSprites[4];
 
-            btnTutorial.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f); ;
+            btnTutorial.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f);
             btnTutorial.GetComponent<Image>().sprite = btnSprites[3];
 
-            btnCredits.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f); ;
+            btnCredits.GetComponent<RectTransform>().sizeDelta = new Vector3(128f, 128f, 0f);
             btnCredits.GetComponent<Image>().sprite = btnSprites[6];
 
             // Loading Ball
-            mySlider.GetComponent<RectTransform>().sizeDelta = new Vector3(100f, 30f, 0f); ;
+            mySlider.GetComponent<RectTransform>().sizeDelta = new Vector3(100f, 30f, 0f);
         }
     }
 
