@@ -19,12 +19,12 @@ public class AdInterstitial : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (GameManager.isAdShowed)
+        if (GameManager.adRequested)
         {
             this.ShowInterstitialAd();
             // The flag is cleared even when no ad was ready, so a request made before loading
             // finishes is dropped, not retried next frame.
-            GameManager.isAdShowed = false;
+            GameManager.adRequested = false;
         }
         
     }

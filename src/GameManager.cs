@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class GameManager : MonoBehaviour {
-    public static bool isAdShowed;
+    public static bool adRequested;
     public static int phaseGame;
     public static int level;
     public static bool endPhase;
@@ -65,7 +65,7 @@ public class GameManager : MonoBehaviour {
         restartTimes = 0;
         btnRestartOn = false;
         endPhase = false;
-        isAdShowed = false;
+        adRequested = false;
         changeMode = false;
         LoadLevel (level);
         SetMusicPhase ();
@@ -157,7 +157,7 @@ public class GameManager : MonoBehaviour {
             } else {
                 txtComment.text = spaMessageList [Random.Range (0, spaMessageList.Length)];
             }
-            isAdShowed = true;
+            adRequested = true;
         } else {
             PlaySound (1);
         }
@@ -322,8 +322,8 @@ public class GameManager : MonoBehaviour {
         endPhase = false;
         btnHelp.SetActive (true);
         btnHome.SetActive (true);
-        // isAdShowed is also set on every third restart in CheckRestartTimes.
-        isAdShowed = true;
+        // adRequested is also set on every third restart in CheckRestartTimes.
+        adRequested = true;
     }
 
     /// <summary>
@@ -339,7 +339,7 @@ public class GameManager : MonoBehaviour {
         ShowColorsToMove ();
         btnHelp.SetActive (true);
         btnHome.SetActive (true);
-        isAdShowed = true;
+        adRequested = true;
     }
 
     /// <summary>
