@@ -187,7 +187,7 @@ public class MainMenu : MonoBehaviour
 
     /// <summary>
     /// Positions are screen-pixel centres. For example, with border 40 and margin 120, Exit sits at
-    /// (200, 200) and Tutorial's x is width minus 200.
+    /// (200, 200) and Credits' x is width minus 200.
     /// </summary>
     private void PlaceObjects()
     {
@@ -198,12 +198,12 @@ public class MainMenu : MonoBehaviour
         float btnExitX = 2 * borderSize + marginSize;
         float btnExitY = 2 * borderSize + marginSize;
 
-        float btnTutorialX = screenWidth - (2 * borderSize + marginSize);
-        float btnTutorialY = 2 * borderSize + marginSize;
+        float btnCreditsX = screenWidth - (2 * borderSize + marginSize);
+        float btnCreditsY = 2 * borderSize + marginSize;
 
         // Audio sits one button width plus half a margin to the left of the right column.
         // marginSize / 2 is integer division.
-        float btnAudioX = btnTutorialX - btnSize - (marginSize / 2);
+        float btnAudioX = btnCreditsX - btnSize - (marginSize / 2);
 
         float btnLanguageY = screenHeight - btnExitY;
 
@@ -213,14 +213,14 @@ public class MainMenu : MonoBehaviour
         //Buttons
         btnExit.GetComponent<RectTransform>().position = new Vector3(btnExitX, btnExitY, 0f);
         // Language goes top-right, Audio to its left, Credits bottom-right and Tutorial top-left.
-        btnLanguage.GetComponent<RectTransform>().position = new Vector3(btnTutorialX, btnLanguageY, 0f);
+        btnLanguage.GetComponent<RectTransform>().position = new Vector3(btnCreditsX, btnLanguageY, 0f);
         btnAudio.GetComponent<RectTransform>().position = new Vector3(btnAudioX, btnLanguageY, 0f);
-        btnCredits.GetComponent<RectTransform>().position = new Vector3(btnTutorialX, btnTutorialY, 0f);
+        btnCredits.GetComponent<RectTransform>().position = new Vector3(btnCreditsX, btnCreditsY, 0f);
         btnTutorial.GetComponent<RectTransform>().position = new Vector3(btnExitX, btnLanguageY, 0f);
 
         //Texts
         txtSelect.GetComponent<RectTransform>().position = new Vector3(txtSX, txtSY, 0f);
-        txtAdvise.GetComponent<RectTransform>().position = new Vector3(txtSX, btnTutorialY, 0f);
+        txtAdvise.GetComponent<RectTransform>().position = new Vector3(txtSX, btnCreditsY, 0f);
 
         // loading ball
         mySlider.GetComponent<RectTransform>().position = new Vector3(txtSX, marginSize + borderSize / 2, 0f);
