@@ -69,8 +69,8 @@ public class MenuCredits : MonoBehaviour
             txt03.fontSize = 34;
             txt04.fontSize = 34;
 
-            topTextY = heightResolutionGame / 2 + 100;
-            bottomTextY = heightResolutionGame / 2 - 90;
+            topTextY = centerY + 100;
+            bottomTextY = centerY - 90;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(400f, 100f, 0f);
@@ -88,8 +88,8 @@ public class MenuCredits : MonoBehaviour
             txt03.fontSize = 30;
             txt04.fontSize = 30;
 
-            topTextY = heightResolutionGame / 2 + 90;
-            bottomTextY = heightResolutionGame / 2 - 80;
+            topTextY = centerY + 90;
+            bottomTextY = centerY - 80;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(360f, 90f, 0f);
@@ -107,8 +107,8 @@ public class MenuCredits : MonoBehaviour
             txt03.fontSize = 21;
             txt04.fontSize = 21;
 
-            topTextY = heightResolutionGame / 2 + 60;
-            bottomTextY = heightResolutionGame / 2 - 50;
+            topTextY = centerY + 60;
+            bottomTextY = centerY - 50;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(250f, 60f, 0f);
@@ -126,8 +126,8 @@ public class MenuCredits : MonoBehaviour
             txt03.fontSize = 20;
             txt04.fontSize = 20;
 
-            topTextY = heightResolutionGame / 2 + 60;
-            bottomTextY = heightResolutionGame / 2 - 50;
+            topTextY = centerY + 60;
+            bottomTextY = centerY - 50;
 
             // Text
             txt01.GetComponent<RectTransform>().sizeDelta = new Vector3(250f, 60f, 0f);
